@@ -3,10 +3,11 @@ using System.Windows.Controls;
 
 namespace Solvano.GenericAppTree
 {
-    public class Style : ResourceDictionary
+    public partial class Style : ResourceDictionary
     {
         public Style()
         {
+            InitializeComponent();
         }
     }
 }
