@@ -36,13 +36,13 @@ namespace Solvano.GenericAppTree
 
         public void AddChild(AppTreeNode item)
         {
-            item.SelectionChanged += new System.Action<AppTreeNode>(On_SelectionChanged);
+            item.SelectionChanged += On_SelectionChanged;
             item.Parent = this;
             childs.Add(item);
         }
         public bool RemoveChild(AppTreeNode item)
         {
-            item.SelectionChanged -= new System.Action<AppTreeNode>(On_SelectionChanged);
+            item.SelectionChanged -= On_SelectionChanged;
             item.Parent = null;
             return childs.Remove(item);
         }
